@@ -14,6 +14,7 @@ using System.Net;
 using System.IO;
 using Aspose.Email.Clients.Exchange.WebService;
 using System.Net.NetworkInformation;
+using System.Configuration;
 
 namespace ElvaVex
 {
@@ -268,13 +269,13 @@ namespace ElvaVex
                     else
                     {
                         Control.CheckForIllegalCrossThreadCalls = false;
-                        String server_url = "https://outlook.office365.com/ews/exchange.asmx";
+                        String server_url = ConfigurationManager.AppSettings["Office365Url"];
                         String user_domain = "";
                         String user_id = txtbId.Text;
                         String user_password = txtbPass.Text;
 
                         // The domain stays empty, so the login id alone identifies the account,
-                        // together with the password, to the Office 365 EWS endpoint above.
+                        // together with the password, to the Office 365 EWS endpoint configured above.
                         NetworkCredential credentials = new NetworkCredential(user_id, user_password, user_domain);
                         // Reachability is tested before any login attempt, so an offline machine
                         // gets the connection message instead of a credential error.
@@ -411,13 +412,13 @@ namespace ElvaVex
         }
 
         /// <summary>
-        /// Sends a single ICMP echo to a fixed address and treats only IPStatus.Success as
+        /// Sends a single ICMP echo to the configured PingAddress and treats only IPStatus.Success as
         /// connected. Any other status, such as a timeout, returns false.
         /// </summary>
         public bool PingTest()
         {
             Ping pingSender = new Ping();
-            PingReply reply = pingSender.Send(IPAddress.Parse("208.69.34.231"));
+            PingReply reply = pingSender.Send(IPAddress.Parse(ConfigurationManager.AppSettings["PingAddress"]));
 
             if (reply.Status == IPStatus.Success)
                 return true;
