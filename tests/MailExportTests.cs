@@ -15,11 +15,13 @@ namespace ElvaVex.Tests
     public class MailExportTests
     {
         [Fact]
-        public void Eml_writes_every_mail_of_both_archives_named_as_chosen()
+        public void Eml_writes_every_mail_of_the_archives_named_as_chosen_and_names_an_unreadable_one()
         {
-            string dir = TempDir(), dest = Path.Combine(dir, "out");
-            Assert.Equal(new[] { "6 item(s) exported to " + dest },
-                Convert(Mails("EML", "Subject", dest), Olm(dir, "ann@example.com"), Olm(dir, "bob@example.com")));
+            string dir = TempDir(), dest = Path.Combine(dir, "out"), broken = Path.Combine(dir, "broken.olm");
+            File.WriteAllText(broken, "not a zip file");
+            string[] messages = Convert(Mails("EML", "Subject", dest), Olm(dir, "ann@example.com"), broken, Olm(dir, "bob@example.com")).ToArray();
+            Assert.StartsWith("This archive could not be read:\n" + broken + "\n", messages[0]);
+            Assert.Equal("6 item(s) exported to " + dest, messages[1]);
             MimeMessage mail = MimeMessage.Load(Path.Combine(dest, "bob", "bob@example.com", "Inbox", "Plan_ Q1_Q2.eml"));
             Assert.Equal("\"Bob Stone\" <bob@example.com>", mail.From.ToString());
             Assert.Equal("bob@example.com", mail.To.ToString());

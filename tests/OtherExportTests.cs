@@ -27,8 +27,10 @@ namespace ElvaVex.Tests
             HttpListener server = Office365Server.Start(System.Configuration.ConfigurationManager.AppSettings["Office365Url"], "ann@example.com", "secret", mailbox);
             try
             {
+                global_var.outputFormat = "unchanged";
                 Assert.Equal(new[] { "Invalid User id or Password..." }, Convert(Office365("wrong"), Olm(dir, "ann@example.com")));
                 Assert.False(Directory.Exists(mailbox));
+                Assert.Equal("unchanged", global_var.outputFormat);
                 Assert.Equal(new[] { "3 item(s) exported to Office 365" }, Convert(Office365("secret"), Olm(dir, "ann@example.com")));
             }
             finally
