@@ -188,15 +188,15 @@ namespace ElvaVex
 
         /// <summary>
         /// txtDest is read-only, so this dialog is the only way the user can fill the destination
-        /// that btnConvert_Click requires for every format except Office 365. Whatever SelectedPath
-        /// holds after the dialog closes is copied into txtDest.
+        /// that btnConvert_Click requires for every format except Office 365. When the user presses
+        /// OK, SelectedPath is copied into txtDest; Cancel keeps the destination already chosen.
         /// </summary>
         private void btnBrowse_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog desdir = new FolderBrowserDialog();
             desdir.Description = "OLM Export - Select Folder";
-            desdir.ShowDialog();
-            txtDest.Text = desdir.SelectedPath;
+            if (desdir.ShowDialog() == DialogResult.OK)
+                txtDest.Text = desdir.SelectedPath;
         }
 
         /// <summary>
@@ -581,6 +581,7 @@ namespace ElvaVex
             {
                 // Same panel as PST, with the naming combo hidden because btnConvert_Click
                 // requires no naming scheme for NSF.
+                pnlOffice.Visible = false;
                 pnlAttach.Visible = false;
                 pnlPdf.Visible = false;
                 pnlPstNsf.Visible = true;
